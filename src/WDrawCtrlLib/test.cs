@@ -42,4 +42,20 @@ namespace WDrawCtrl100Lib {
 
     [ComVisible(false)]
     public delegate void _DWDrawCtrlEvents_ZoomChangedEventHandler(double dCurrentZoomFactor);
+
+    [ComEventInterface(typeof(_DWDrawCtrlEvents), typeof(_DWDrawCtrlEvents_EventProvider))]
+    [TypeLibType(TypeLibTypeFlags.FHidden)]
+    [ComVisible(false)]
+    public interface _DWDrawCtrlEvents_Event {
+
+        event _DWDrawCtrlEvents_OpenGraphicDrawingsEventHandler OpenGraphicDrawings;
+
+        event _DWDrawCtrlEvents_ActivateDrawingWindowEventHandler ActivateDrawingWindow;
+
+        event _DWDrawCtrlEvents_ZoomInFlagChangedEventHandler ZoomInFlagChanged;
+
+        event _DWDrawCtrlEvents_PrintWDrawEventHandler PrintWDraw;
+
+        event _DWDrawCtrlEvents_ZoomChangedEventHandler ZoomChanged;
+    }
 }

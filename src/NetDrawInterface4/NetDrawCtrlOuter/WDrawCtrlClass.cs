@@ -122,6 +122,16 @@ public class WDrawCtrlClass :
     [System.Runtime.InteropServices.DispId(0x00000017)]
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.PreserveSig | System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
     public virtual extern float GetCurrentZoomFactor();
+
+    public virtual extern event WDrawCtrl100Lib._DWDrawCtrlEvents_OpenGraphicDrawingsEventHandler OpenGraphicDrawings;
+
+    public virtual extern event WDrawCtrl100Lib._DWDrawCtrlEvents_ActivateDrawingWindowEventHandler ActivateDrawingWindow;
+
+    public virtual extern event WDrawCtrl100Lib._DWDrawCtrlEvents_ZoomInFlagChangedEventHandler ZoomInFlagChanged;
+
+    public virtual extern event WDrawCtrl100Lib._DWDrawCtrlEvents_PrintWDrawEventHandler PrintWDraw;
+
+    public virtual extern event WDrawCtrl100Lib._DWDrawCtrlEvents_ZoomChangedEventHandler ZoomChanged;
 }
 
 

@@ -114,4 +114,16 @@ namespace WDrawCtrl100Lib
 		[System.Runtime.InteropServices.DispId(0x00000017)]
 		float GetCurrentZoomFactor();
 	}
+
+	/// <summary>
+	/// WDrawCtrl のコクラス インターフェイス
+	/// </summary>
+	[
+		System.Runtime.InteropServices.ComImport,
+		System.Runtime.InteropServices.Guid("2CCF9FC8-E36B-4E8D-B80C-4A8B4D2DEBD3"),
+		System.Runtime.InteropServices.CoClass(typeof(WDrawCtrlClass))
+	]
+	public interface WDrawCtrl : _DWDrawCtrl, _DWDrawCtrlEvents_Event
+	{
+	}
 }
