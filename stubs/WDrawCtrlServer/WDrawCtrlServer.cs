@@ -72,6 +72,7 @@ public sealed class WDrawCtrlStub : _DWDrawCtrl, IConnectionPointContainer
 	public static void Register(){
 		Guid aCLSID = typeof(WDrawCtrlClass).GUID;
 		int aRegister;
+		// CLSCTX_LOCAL_SERVER, REGCLS_MULTIPLEUSE
 		Marshal.ThrowExceptionForHR(CoRegisterClassObject(ref aCLSID, new WDrawCtrlClassFactory(), 4, 1, out aRegister));
 	}
 
