@@ -24,10 +24,8 @@ internal sealed class _DWDrawCtrlEvents_EventProvider : _DWDrawCtrlEvents_Event,
 	/// <remarks>このメソッドは、システムです。
 	///  アプリケーションのコードでは、このメソッドを直接呼び出さないで下さい。</remarks>
 	private void Init(){
-		System.Runtime.InteropServices.ComTypes.IConnectionPoint aConnectionPoint = null;
-		System.Guid aGUID = new System.Guid(new byte[] {(byte)28,(byte)3,(byte)162,(byte)77,(byte)189,(byte)238,(byte)187,(byte)75,(byte)133,(byte)242,(byte)133,(byte)104,(byte)232,(byte)2,(byte)133,(byte)194});
-		((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)m_wkConnectionPointContainer.Target).FindConnectionPoint(ref aGUID,out aConnectionPoint);
-		m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)aConnectionPoint;
+		System.Guid aGUID = typeof(_DWDrawCtrlEvents).GUID;
+		((System.Runtime.InteropServices.ComTypes.IConnectionPointContainer)m_wkConnectionPointContainer.Target).FindConnectionPoint(ref aGUID,out m_ConnectionPoint);
 		m_aEventSinkHelpers = new System.Collections.ArrayList();
 	}
 	
