@@ -5,7 +5,7 @@ using System;
 namespace WDrawCtrl100Lib {
 
 /// <summary>
-/// WDrawCtrlClass_ の eventprovider クラスです。
+/// WDrawCtrlClass の eventprovider クラスです。
 /// </summary>
 internal sealed class _DWDrawCtrlEvents_EventProvider : _DWDrawCtrlEvents_Event, IDisposable
 {
@@ -356,7 +356,7 @@ internal sealed class _DWDrawCtrlEvents_EventProvider : _DWDrawCtrlEvents_Event,
 
 	/// <summary>
 	/// このコール メソッドは、システムです。
-	/// これらの情報の詳細については、WDrawCtrlClass_ のトピックをご覧下さい。
+	/// これらの情報の詳細については、WDrawCtrlClass のトピックをご覧下さい。
 	/// </summary>
 	/// <remarks>このメソッドは、システムです。
 	///  アプリケーションのコードでは、このメソッドを直接呼び出さないで下さい。</remarks>

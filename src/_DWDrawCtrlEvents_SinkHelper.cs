@@ -1,7 +1,7 @@
 namespace WDrawCtrl100Lib {
 
 /// <summary>
-/// WDrawCtrlClass_ の eventsinkhelper クラスです。
+/// WDrawCtrlClass の eventsinkhelper クラスです。
 /// </summary>
 [System.Runtime.InteropServices.ClassInterface(System.Runtime.InteropServices.ClassInterfaceType.None),
  System.Runtime.InteropServices.TypeLibType(System.Runtime.InteropServices.TypeLibTypeFlags.FHidden)]
@@ -16,7 +16,7 @@ public sealed class _DWDrawCtrlEvents_SinkHelper : _DWDrawCtrlEvents{
 	
 	/// <summary>
 	/// このコール メソッドは、システムです。
-	/// これらの情報の詳細については、WDrawCtrlClass_ のトピックをご覧下さい。
+	/// これらの情報の詳細については、WDrawCtrlClass のトピックをご覧下さい。
 	/// </summary>
 	/// <param name='drawings'>drawings システムの drawings に対応します。</param>
 	/// <remarks>このメソッドは、システムです。
@@ -28,7 +28,7 @@ public sealed class _DWDrawCtrlEvents_SinkHelper : _DWDrawCtrlEvents{
 	
 	/// <summary>
 	/// このコール メソッドは、システムです。
-	/// これらの情報の詳細については、WDrawCtrlClass_ のトピックをご覧下さい。
+	/// これらの情報の詳細については、WDrawCtrlClass のトピックをご覧下さい。
 	/// </summary>
 	/// <param name='windowName'>windowName システムの windowName に対応します。</param>
 	/// <remarks>このメソッドは、システムです。
@@ -40,7 +40,7 @@ public sealed class _DWDrawCtrlEvents_SinkHelper : _DWDrawCtrlEvents{
 	
 	/// <summary>
 	/// このコール メソッドは、システムです。
-	/// これらの情報の詳細については、WDrawCtrlClass_ のトピックをご覧下さい。
+	/// これらの情報の詳細については、WDrawCtrlClass のトピックをご覧下さい。
 	/// </summary>
 	/// <param name='zoomInFlag'>zoomInFlag システムの zoomInFlag に対応します。</param>
 	/// <remarks>このメソッドは、システムです。
@@ -52,7 +52,7 @@ public sealed class _DWDrawCtrlEvents_SinkHelper : _DWDrawCtrlEvents{
 	
 	/// <summary>
 	/// このコール メソッドは、システムです。
-	/// これらの情報の詳細については、WDrawCtrlClass_ のトピックをご覧下さい。
+	/// これらの情報の詳細については、WDrawCtrlClass のトピックをご覧下さい。
 	/// </summary>
 	/// <remarks>このメソッドは、システムです。
 	///  アプリケーションのコードでは、このメソッドを直接呼び出さないで下さい。</remarks>
@@ -63,7 +63,7 @@ public sealed class _DWDrawCtrlEvents_SinkHelper : _DWDrawCtrlEvents{
 	
 	/// <summary>
 	/// このコール メソッドは、システムです。
-	/// これらの情報の詳細については、WDrawCtrlClass_ のトピックをご覧下さい。
+	/// これらの情報の詳細については、WDrawCtrlClass のトピックをご覧下さい。
 	/// </summary>
 	/// <param name='zoomFactor'>zoomFactor システムの zoomFactor に対応します。</param>
 	/// <remarks>このメソッドは、システムです。
