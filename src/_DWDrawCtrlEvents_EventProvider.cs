@@ -9,7 +9,7 @@ namespace WDrawCtrl100Lib {
 /// </summary>
 internal sealed class _DWDrawCtrlEvents_EventProvider : _DWDrawCtrlEvents_Event, IDisposable
 {
-	// このプロバイダを開発したオブジェクトを保持する変数.
+	// このプロバイダを作ったオブジェクトを保持する変数.
 	private System.WeakReference m_wkConnectionPointContainer;
 	
 	// 接続ポイント上の全てのイベント ハンドラを保持するリスト.
@@ -53,7 +53,7 @@ internal sealed class _DWDrawCtrlEvents_EventProvider : _DWDrawCtrlEvents_Event,
 				aSinkHelper.m_dwCookie = aCookie;
 				aSinkHelper.m_OpenGraphicDrawingsDelegate = value;
 				
-				// sink helper のリストに新たに元の helper を追加する。
+				// sink helper のリストに新しい helper を追加する。
 				m_aEventSinkHelpers.Add(aSinkHelper);
 			}
 			finally{
@@ -71,7 +71,7 @@ internal sealed class _DWDrawCtrlEvents_EventProvider : _DWDrawCtrlEvents_Event,
 						// sink helper を取得して、このイベントが対象としているデリゲートをチェックする。
 						_DWDrawCtrlEvents_SinkHelper aSinkHelper = (_DWDrawCtrlEvents_SinkHelper)m_aEventSinkHelpers[aSinkIndex];
 						if((aSinkHelper.m_OpenGraphicDrawingsDelegate != null) && aSinkHelper.m_OpenGraphicDrawingsDelegate.Equals(value)){
-							// help を削除して、接続ポイントから sink helper  をアンアドバイスする。
+							// helper をリストから削除して、接続ポイントからアンアドバイスする。
 							m_aEventSinkHelpers.RemoveAt(aSinkIndex);
 							m_ConnectionPoint.Unadvise(aSinkHelper.m_dwCookie);
 							
@@ -116,7 +116,7 @@ internal sealed class _DWDrawCtrlEvents_EventProvider : _DWDrawCtrlEvents_Event,
 				aSinkHelper.m_dwCookie = aCookie;
 				aSinkHelper.m_ActivateDrawingWindowDelegate = value;
 				
-				// sink helper のリストに新たに元の helper を追加する。
+				// sink helper のリストに新しい helper を追加する。
 				m_aEventSinkHelpers.Add(aSinkHelper);
 			}
 			finally{
@@ -134,7 +134,7 @@ internal sealed class _DWDrawCtrlEvents_EventProvider : _DWDrawCtrlEvents_Event,
 						// sink helper を取得して、このイベントが対象としているデリゲートをチェックする。
 						_DWDrawCtrlEvents_SinkHelper aSinkHelper = (_DWDrawCtrlEvents_SinkHelper)m_aEventSinkHelpers[aSinkIndex];
 						if((aSinkHelper.m_ActivateDrawingWindowDelegate != null) && aSinkHelper.m_ActivateDrawingWindowDelegate.Equals(value)){
-							// help を削除して、接続ポイントから sink helper  をアンアドバイスする。
+							// helper をリストから削除して、接続ポイントからアンアドバイスする。
 							m_aEventSinkHelpers.RemoveAt(aSinkIndex);
 							m_ConnectionPoint.Unadvise(aSinkHelper.m_dwCookie);
 							
@@ -179,7 +179,7 @@ internal sealed class _DWDrawCtrlEvents_EventProvider : _DWDrawCtrlEvents_Event,
 				aSinkHelper.m_dwCookie = aCookie;
 				aSinkHelper.m_ZoomInFlagChangedDelegate = value;
 				
-				// sink helper のリストに新たに元の helper を追加する。
+				// sink helper のリストに新しい helper を追加する。
 				m_aEventSinkHelpers.Add(aSinkHelper);
 			}
 			finally{
@@ -197,7 +197,7 @@ internal sealed class _DWDrawCtrlEvents_EventProvider : _DWDrawCtrlEvents_Event,
 						// sink helper を取得して、このイベントが対象としているデリゲートをチェックする。
 						_DWDrawCtrlEvents_SinkHelper aSinkHelper = (_DWDrawCtrlEvents_SinkHelper)m_aEventSinkHelpers[aSinkIndex];
 						if((aSinkHelper.m_ZoomInFlagChangedDelegate != null) && aSinkHelper.m_ZoomInFlagChangedDelegate.Equals(value)){
-							// help を削除して、接続ポイントから sink helper  をアンアドバイスする。
+							// helper をリストから削除して、接続ポイントからアンアドバイスする。
 							m_aEventSinkHelpers.RemoveAt(aSinkIndex);
 							m_ConnectionPoint.Unadvise(aSinkHelper.m_dwCookie);
 							
@@ -242,7 +242,7 @@ internal sealed class _DWDrawCtrlEvents_EventProvider : _DWDrawCtrlEvents_Event,
 				aSinkHelper.m_dwCookie = aCookie;
 				aSinkHelper.m_PrintWDrawDelegate = value;
 				
-				// sink helper のリストに新たに元の helper を追加する。
+				// sink helper のリストに新しい helper を追加する。
 				m_aEventSinkHelpers.Add(aSinkHelper);
 			}
 			finally{
@@ -260,7 +260,7 @@ internal sealed class _DWDrawCtrlEvents_EventProvider : _DWDrawCtrlEvents_Event,
 						// sink helper を取得して、このイベントが対象としているデリゲートをチェックする。
 						_DWDrawCtrlEvents_SinkHelper aSinkHelper = (_DWDrawCtrlEvents_SinkHelper)m_aEventSinkHelpers[aSinkIndex];
 						if((aSinkHelper.m_PrintWDrawDelegate != null) && aSinkHelper.m_PrintWDrawDelegate.Equals(value)){
-							// help を削除して、接続ポイントから sink helper  をアンアドバイスする。
+							// helper をリストから削除して、接続ポイントからアンアドバイスする。
 							m_aEventSinkHelpers.RemoveAt(aSinkIndex);
 							m_ConnectionPoint.Unadvise(aSinkHelper.m_dwCookie);
 							
@@ -305,7 +305,7 @@ internal sealed class _DWDrawCtrlEvents_EventProvider : _DWDrawCtrlEvents_Event,
 				aSinkHelper.m_dwCookie = aCookie;
 				aSinkHelper.m_ZoomChangedDelegate = value;
 
-				// sink helper のリストに新たに元の helper を追加する。
+				// sink helper のリストに新しい helper を追加する。
 				m_aEventSinkHelpers.Add(aSinkHelper);
 			}
 			finally{
@@ -323,7 +323,7 @@ internal sealed class _DWDrawCtrlEvents_EventProvider : _DWDrawCtrlEvents_Event,
 						// sink helper を取得して、このイベントが対象としているデリゲートをチェックする。
 						_DWDrawCtrlEvents_SinkHelper aSinkHelper = (_DWDrawCtrlEvents_SinkHelper)m_aEventSinkHelpers[aSinkIndex];
 						if((aSinkHelper.m_ZoomChangedDelegate != null) && aSinkHelper.m_ZoomChangedDelegate.Equals(value)){
-							// help を削除して、接続ポイントから sink helper  をアンアドバイスする。
+							// helper をリストから削除して、接続ポイントからアンアドバイスする。
 							m_aEventSinkHelpers.RemoveAt(aSinkIndex);
 							m_ConnectionPoint.Unadvise(aSinkHelper.m_dwCookie);
 							
